@@ -1,10 +1,10 @@
 #!/bin/sh
 # Builds, runs the program against stubs/ and checks what the Explorer stand-in printed.
-cd "$(dirname "$0")/.." && dotnet build -nologo -v q >/dev/null || exit 1
+cd "$(dirname "$0")/.." && dotnet build -nologo -v q || exit 1
 export HOME=$(mktemp -d) PATH=$PWD/stubs:$PATH
 unset DISPLAY
 h=$HOME/LCSMessengerHistory/
-mkdir -p $h/bob@example.com && touch $h/bob@example.com/log.txt
+mkdir -p ${h}bob@example.com && touch ${h}bob@example.com/log.txt
 p=0 f=0
 t() {
 	o=$(mono bin/Debug/net48/LCSMHFolderView.exe "$1" 2>/dev/null)
